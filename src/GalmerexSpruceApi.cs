@@ -5,6 +5,14 @@ namespace TeldeRo
 {
     public class GalmerexSpruceApi : IDisposable
     {
+        public unsafe GalmerexSpruceApi()
+        {
+            m_Driver = DriverModule.CreateCDriverInterface();
+        }
+        ~GalmerexSpruceApi()
+        {
+            Dispose(false);
+        }
         private unsafe void releaseDriverManagedMem()
         {
             releaseDriverMem();
