@@ -13,7 +13,7 @@ namespace TeldeRo
         {
             Dispose(false);
         }
-        private unsafe void releaseDriverManagedMem()
+        private void releaseDriverManagedMem()
         {
             releaseDriverMem();
         }
@@ -55,7 +55,7 @@ namespace TeldeRo
             if (m_bOpened == false)
                 OpenInterface();
         }
-        unsafe bool m_bOpened = false;
+        bool m_bOpened = false;
         unsafe CDriverInterface* m_Driver = null;
         /// <summary>
         /// Both branches free the native driver object, since it is unmanaged.
