@@ -42,11 +42,8 @@ namespace TeldeRo
             // Cleared before closing, whatever CloseDriver returns, so a later EnsureOpened always
             // tries to open again.
             m_bOpened = false;
-            bool success = false;
 
-            success = (0 != DriverModule.CloseDriver(m_Driver));
-
-            return success;
+            return (0 != DriverModule.CloseDriver(m_Driver));
         }
         public void EnsureOpened()
         {
